@@ -1,5 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
+using Infragistics.Controls.Charts;
+using WpfApplication1.Data;
 
 namespace WpfApplication1 {
     /// <summary>
@@ -11,7 +13,20 @@ namespace WpfApplication1 {
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e) {
+            DataPointCollection data = new DataPointCollection();
+            xAxis.ItemsSource = data;
 
+            LineSeries series = new LineSeries();
+            series.ItemsSource = data;
+            series.ValueMemberPath = "Value";
+            series.XAxis = xAxis;
+            series.YAxis = yAxis;
+            chart.Series.Add(series);
+
+            DateTimeValueOverlay overlay = new DateTimeValueOverlay();
+            overlay.Axis = xAxis;
+            overlay.Value = data[5].Time;
+            chart.Series.Add(overlay);
         }
     }
 }

@@ -1,7 +1,11 @@
 // Stand-in for the Infragistics XamDataChart, written from WpfApplication1's own calls: only the types
 // and members that the program uses. It draws no chart of its own; a user with the real Infragistics
 // chart assemblies references them in place of this project.
+using System;
+using System.Collections;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Markup;
@@ -13,7 +17,13 @@ namespace Infragistics.Controls.Charts
 {
 	public class XamDataChart : Grid
 	{
+		public XamDataChart()
+		{
+			this.Series.CollectionChanged += this.OnSeriesChanged;
+		}
+
 		public Collection<Axis> Axes { get; } = new Collection<Axis>();
+		public ObservableCollection<Series> Series { get; } = new ObservableCollection<Series>();
 
 		/// <summary>
 		/// The part of the chart in view, as a unit rect: the whole chart, as the stand-in does not zoom.
@@ -23,6 +33,18 @@ namespace Infragistics.Controls.Charts
 			get
 			{
 				return new Rect(0, 0, 1, 1);
+			}
+		}
+
+		/// <summary>
+		/// Shows each series added, so that WPF lays it out over the whole chart.
+		/// </summary>
+		private void OnSeriesChanged(object sender, NotifyCollectionChangedEventArgs e)
+		{
+			foreach (Series series in e.NewItems)
+			{
+				series.SeriesViewer = this;
+				this.Children.Add(series);
 			}
 		}
 	}
@@ -60,6 +82,17 @@ namespace Infragistics.Controls.Charts
 			this.PropertyUpdatedOverride(this, propertyName, oldValue, newValue);
 		}
 
+		/// <summary>
+		/// The series' viewport is the size it is given.
+		/// </summary>
+		protected override void OnRenderSizeChanged(SizeChangedInfo sizeInfo)
+		{
+			base.OnRenderSizeChanged(sizeInfo);
+			Rect oldViewport = this.Viewport;
+			this.Viewport = new Rect(sizeInfo.NewSize);
+			this.ViewportRectChangedOverride(oldViewport, this.Viewport);
+		}
+
 		protected virtual void RenderSeriesOverride(bool animate)
 		{
 		}
@@ -79,6 +112,17 @@ namespace Infragistics.Controls.Charts
 		protected virtual void PropertyUpdatedOverride(object sender, string propertyName, object oldValue, object newValue)
 		{
 		}
+	}
+
+	/// <summary>
+	/// Draws nothing.
+	/// </summary>
+	public class LineSeries : Series
+	{
+		public IEnumerable ItemsSource { get; set; }
+		public string ValueMemberPath { get; set; }
+		public CategoryAxisBase XAxis { get; set; }
+		public NumericYAxis YAxis { get; set; }
 	}
 
 	public class RenderSurface
@@ -136,8 +180,23 @@ namespace Infragistics.Controls.Charts
 		}
 	}
 
-	public class CategoryXAxis : CategoryAxisBase
+	public class CategoryDateTimeXAxis : CategoryAxisBase
 	{
+		public IEnumerable ItemsSource { get; set; }
+		public string DateTimeMemberPath { get; set; }
+
+		/// <summary>
+		/// Places a date's ticks linearly between the earliest and the latest item's date.
+		/// </summary>
+		public override double GetScaledValue(double unscaledValue, ScalerParams p)
+		{
+			long[] ticks = this.ItemsSource.Cast<object>()
+				.Select(item => ((DateTime)item.GetType().GetProperty(this.DateTimeMemberPath).GetValue(item, null)).Ticks)
+				.ToArray();
+			double min = ticks.Min();
+			double max = ticks.Max();
+			return base.GetScaledValue((unscaledValue - min) / (max - min), p);
+		}
 	}
 
 	public class NumericYAxis : Axis
