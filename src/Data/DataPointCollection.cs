@@ -8,8 +8,8 @@ namespace WpfApplication1.Data {
             DateTime t = new DateTime(2012, 11, 12);
             for (int i = 0; i < 10; i++) {
                 DataPoint pt = new DataPoint();
-                pt.Time = t.AddDays((double)i);
-                pt.Value = (double)r.Next(0, 10);
+                pt.Time = t.AddDays(i);
+                pt.Value = r.Next(0, 10);
                 this.Add(pt);
             }
         }
