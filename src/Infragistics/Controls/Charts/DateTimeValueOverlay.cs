@@ -40,7 +40,7 @@ namespace Infragistics.Controls.Charts
 		/// Identifies the Value dependency property.
 		/// </summary>
 		public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(DateTime), typeof(DateTimeValueOverlay),
-				new PropertyMetadata((DateTime)DateTime.Now, _yAxisChanged));
+				new PropertyMetadata(DateTime.Now, _yAxisChanged));
 
 
 		#endregion // Dependency Properties
@@ -67,7 +67,7 @@ namespace Infragistics.Controls.Charts
 			}
 			set
 			{
-				this.SetValue(ValueProperty, (System.DateTime)value);
+				this.SetValue(ValueProperty, value);
 			}
 		}
 		#endregion // Properties
@@ -102,7 +102,7 @@ namespace Infragistics.Controls.Charts
 				this.Viewport,
 				this.Axis.IsInverted);
 
-			double newVal0 = this.Axis.GetScaledValue((double)this.Value.Ticks, scalerParams);
+			double newVal0 = this.Axis.GetScaledValue(this.Value.Ticks, scalerParams);
 
 			Line l = new Line();
 			l.X1 = newVal0;
@@ -122,7 +122,7 @@ namespace Infragistics.Controls.Charts
 			
 			ScalerParams scrx = new ScalerParams(new Rect(0, 0, 1, 1), viewportRect, this.Axis.IsInverted);
 				
-			double newVal0 = this.Axis.GetScaledValue((double)this.Value.Ticks, scrx);
+			double newVal0 = this.Axis.GetScaledValue(this.Value.Ticks, scrx);
 
 			Line l = new Line();
 			l.X1 = newVal0;
