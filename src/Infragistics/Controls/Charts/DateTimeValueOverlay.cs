@@ -20,7 +20,7 @@ namespace Infragistics.Controls.Charts
 				DateTimeValueOverlay s = (DateTimeValueOverlay)sender;
 				s.RaisePropertyChanged("Axis", e.OldValue, e.NewValue);
 			};
-		private static PropertyChangedCallback _yAxisChanged = 
+		private static PropertyChangedCallback _valueChanged = 
 			(sender, e) => 
 			{
 				DateTimeValueOverlay s = (DateTimeValueOverlay)sender;
@@ -40,7 +40,7 @@ namespace Infragistics.Controls.Charts
 		/// Identifies the Value dependency property.
 		/// </summary>
 		public static readonly DependencyProperty ValueProperty = DependencyProperty.Register("Value", typeof(DateTime), typeof(DateTimeValueOverlay),
-				new PropertyMetadata(DateTime.Now, _yAxisChanged));
+				new PropertyMetadata(DateTime.Now, _valueChanged));
 
 
 		#endregion // Dependency Properties
