@@ -102,11 +102,11 @@ namespace Infragistics.Controls.Charts
 				this.Viewport,
 				this.Axis.IsInverted);
 
-			double newVal0 = this.Axis.GetScaledValue(this.Value.Ticks, scalerParams);
+			double scaledValue = this.Axis.GetScaledValue(this.Value.Ticks, scalerParams);
 
 			Line l = new Line();
-			l.X1 = newVal0;
-			l.X2 = newVal0;
+			l.X1 = scaledValue;
+			l.X2 = scaledValue;
 			l.Y1 = 0;
 			l.Y2 = RootCanvas.ActualHeight ;
 			l.Stroke = this.Brush;
@@ -120,13 +120,13 @@ namespace Infragistics.Controls.Charts
 			base.RenderThumbnail(viewportRect, surface);
 			if (this.Axis == null || this.RootCanvas == null) return;
 			
-			ScalerParams scrx = new ScalerParams(new Rect(0, 0, 1, 1), viewportRect, this.Axis.IsInverted);
+			ScalerParams scalerParams = new ScalerParams(new Rect(0, 0, 1, 1), viewportRect, this.Axis.IsInverted);
 				
-			double newVal0 = this.Axis.GetScaledValue(this.Value.Ticks, scrx);
+			double scaledValue = this.Axis.GetScaledValue(this.Value.Ticks, scalerParams);
 
 			Line l = new Line();
-			l.X1 = newVal0;
-			l.X2 = newVal0;
+			l.X1 = scaledValue;
+			l.X2 = scaledValue;
 			l.Y1 = 0;
 			l.Y2 = RootCanvas.ActualHeight ;
 			l.Stroke = this.Brush;
